@@ -364,7 +364,6 @@ namespace LightSwitchApplication
             /// </summary>
             /// <param name="es">The entity-set that will contain the new entity.</param>
             /// <returns>The newly created entity.</returns>
-            [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
             private static SampleData __SampleData_CreateNew(global::Microsoft.LightSwitch.Framework.EntitySet<SampleData> es)
             {
                 // The framework calls this factory to make entities inside a given set, so the new
@@ -377,7 +376,6 @@ namespace LightSwitchApplication
             /// Notified when a new SampleData entity is created.
             /// </summary>
             /// <param name="e">The SampleData entity that was created.</param>
-            [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
             private static void __SampleData_Created(SampleData e)
             {
             }
@@ -387,7 +385,6 @@ namespace LightSwitchApplication
             /// </summary>
             /// <param name="e">The SampleData entity to examine.</param>
             /// <returns>false if saving should be pre-emptively rejected.</returns>
-            [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
             private static bool __SampleData_AllowSaveWithErrors(SampleData e)
             {
                 // Returning false means a SampleData with any validation error is never saved; the
@@ -402,7 +399,6 @@ namespace LightSwitchApplication
             /// <summary>
             /// Initializes a new instance of the <see cref="DetailsClass" /> class.
             /// </summary>
-            [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
             public DetailsClass()
             {
             }
@@ -661,7 +657,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Stub for the Id property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _Id_Stub(
                     global::Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<
                         DetailsClass,
@@ -681,7 +676,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Computes whether the Id property is read-only.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static bool _Id_ComputeIsReadOnly(SampleData e)
                 {
                     // Returning false lets the framework treat Id as editable; any read-only rule
@@ -692,7 +686,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Validates the specified value for the Id property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _Id_Validate(
                     SampleData e,
                     global::Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -702,7 +695,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Gets the value of the Id property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static int _Id_GetImplementationValue(DetailsClass d)
                 {
                     // The framework calls this to read the raw value from the backing
@@ -714,7 +706,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Sets the value of the Id property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _Id_SetImplementationValue(DetailsClass d, int v)
                 {
                     d.ImplementationEntity.Id = v;
@@ -723,7 +714,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Notified when the value of the Id property has changed.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _Id_OnValueChanged(SampleData e)
                 {
                 }
@@ -760,7 +750,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Stub for the SampleText property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _SampleText_Stub(
                     global::Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<
                         DetailsClass,
@@ -777,7 +766,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Computes whether the SampleText property is read-only.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static bool _SampleText_ComputeIsReadOnly(SampleData e)
                 {
                     return false;
@@ -786,7 +774,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Validates the specified value for the SampleText property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _SampleText_Validate(
                     SampleData e,
                     global::Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -796,7 +783,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Gets the value of the SampleText property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static string _SampleText_GetImplementationValue(DetailsClass d)
                 {
                     return d.ImplementationEntity.SampleText;
@@ -805,7 +791,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Sets the value of the SampleText property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _SampleText_SetImplementationValue(DetailsClass d, string v)
                 {
                     d.ImplementationEntity.SampleText = v;
@@ -814,7 +799,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Notified when the value of the SampleText property has changed.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _SampleText_OnValueChanged(SampleData e)
                 {
                 }
@@ -851,7 +835,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Stub for the SampleAuthenticationType property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _SampleAuthenticationType_Stub(
                     global::Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<
                         DetailsClass,
@@ -868,7 +851,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Computes whether the SampleAuthenticationType property is read-only.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static bool _SampleAuthenticationType_ComputeIsReadOnly(SampleData e)
                 {
                     return false;
@@ -877,7 +859,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Validates the specified value for the SampleAuthenticationType property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _SampleAuthenticationType_Validate(
                     SampleData e,
                     global::Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -887,7 +868,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Gets the value of the SampleAuthenticationType property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static string _SampleAuthenticationType_GetImplementationValue(DetailsClass d)
                 {
                     return d.ImplementationEntity.SampleAuthenticationType;
@@ -896,7 +876,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Sets the value of the SampleAuthenticationType property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _SampleAuthenticationType_SetImplementationValue(DetailsClass d, string v)
                 {
                     d.ImplementationEntity.SampleAuthenticationType = v;
@@ -905,7 +884,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Notified when the value of the SampleAuthenticationType property has changed.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _SampleAuthenticationType_OnValueChanged(SampleData e)
                 {
                 }
@@ -942,7 +920,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Stub for the CreatedBy property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _CreatedBy_Stub(
                     global::Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<
                         DetailsClass,
@@ -959,7 +936,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Computes whether the CreatedBy property is read-only.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static bool _CreatedBy_ComputeIsReadOnly(SampleData e)
                 {
                     return false;
@@ -968,7 +944,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Validates the specified value for the CreatedBy property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _CreatedBy_Validate(
                     SampleData e,
                     global::Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -978,7 +953,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Gets the value of the CreatedBy property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static string _CreatedBy_GetImplementationValue(DetailsClass d)
                 {
                     return d.ImplementationEntity.CreatedBy;
@@ -987,7 +961,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Notified when the value of the CreatedBy property has changed.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _CreatedBy_OnValueChanged(SampleData e)
                 {
                 }
@@ -1024,7 +997,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Stub for the Created property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _Created_Stub(
                     global::Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<
                         DetailsClass,
@@ -1041,7 +1013,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Computes whether the Created property is read-only.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static bool _Created_ComputeIsReadOnly(SampleData e)
                 {
                     return false;
@@ -1050,7 +1021,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Validates the specified value for the Created property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _Created_Validate(
                     SampleData e,
                     global::Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -1060,7 +1030,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Gets the value of the Created property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static global::System.Nullable<global::System.DateTimeOffset> _Created_GetImplementationValue(
                     DetailsClass d)
                 {
@@ -1070,7 +1039,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Notified when the value of the Created property has changed.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _Created_OnValueChanged(SampleData e)
                 {
                 }
@@ -1107,7 +1075,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Stub for the ModifiedBy property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _ModifiedBy_Stub(
                     global::Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<
                         DetailsClass,
@@ -1124,7 +1091,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Computes whether the ModifiedBy property is read-only.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static bool _ModifiedBy_ComputeIsReadOnly(SampleData e)
                 {
                     return false;
@@ -1133,7 +1099,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Validates the specified value for the ModifiedBy property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _ModifiedBy_Validate(
                     SampleData e,
                     global::Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -1143,7 +1108,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Gets the value of the ModifiedBy property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static string _ModifiedBy_GetImplementationValue(DetailsClass d)
                 {
                     return d.ImplementationEntity.ModifiedBy;
@@ -1152,7 +1116,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Notified when the value of the ModifiedBy property has changed.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _ModifiedBy_OnValueChanged(SampleData e)
                 {
                 }
@@ -1189,7 +1152,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Stub for the Modified property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _Modified_Stub(
                     global::Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<
                         DetailsClass,
@@ -1206,7 +1168,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Computes whether the Modified property is read-only.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static bool _Modified_ComputeIsReadOnly(SampleData e)
                 {
                     return false;
@@ -1215,7 +1176,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Validates the specified value for the Modified property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _Modified_Validate(
                     SampleData e,
                     global::Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -1225,7 +1185,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Gets the value of the Modified property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static global::System.Nullable<global::System.DateTimeOffset> _Modified_GetImplementationValue(
                     DetailsClass d)
                 {
@@ -1235,7 +1194,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Notified when the value of the Modified property has changed.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _Modified_OnValueChanged(SampleData e)
                 {
                 }
@@ -1272,7 +1230,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Stub for the RowVersion property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _RowVersion_Stub(
                     global::Microsoft.LightSwitch.Details.Framework.Base.DetailsCallback<
                         DetailsClass,
@@ -1289,7 +1246,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Computes whether the RowVersion property is read-only.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static bool _RowVersion_ComputeIsReadOnly(SampleData e)
                 {
                     return false;
@@ -1298,7 +1254,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Validates the specified value for the RowVersion property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _RowVersion_Validate(
                     SampleData e,
                     global::Microsoft.LightSwitch.EntityValidationResultsBuilder r)
@@ -1308,7 +1263,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Gets the value of the RowVersion property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static byte[] _RowVersion_GetImplementationValue(DetailsClass d)
                 {
                     return d.ImplementationEntity.RowVersion;
@@ -1317,7 +1271,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Sets the value of the RowVersion property.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _RowVersion_SetImplementationValue(DetailsClass d, byte[] v)
                 {
                     d.ImplementationEntity.RowVersion = v;
@@ -1326,7 +1279,6 @@ namespace LightSwitchApplication
                 /// <summary>
                 /// Notified when the value of the RowVersion property has changed.
                 /// </summary>
-                [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
                 private static void _RowVersion_OnValueChanged(SampleData e)
                 {
                 }
