@@ -7,7 +7,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Configuration;
 using System.Data.EntityClient;
 using System.Data.Objects.DataClasses;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -83,13 +82,12 @@ namespace Microsoft.LightSwitch.ServerGenerated.Implementation
 
         protected string GetEntityConnectionString(string connectionStringName, string metadata, string providerName, bool multipleActiveResultSets)
         {
-            var provider = new SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings[connectionStringName].ConnectionString);
-            provider.MultipleActiveResultSets = multipleActiveResultSets;
             var builder = new EntityConnectionStringBuilder
             {
                 Metadata = metadata,
                 Provider = providerName,
-                ProviderConnectionString = provider.ConnectionString
+                ProviderConnectionString = ConfigurationManager.ConnectionStrings[connectionStringName].ConnectionString
+                    + (multipleActiveResultSets ? ";MultipleActiveResultSets=True" : "")
             };
             return builder.ConnectionString;
         }
