@@ -110,9 +110,9 @@ namespace LightSwitchApplication.Controllers
         /// <returns></returns>
         public ActionResult Login()
         {
-            if (Debugger.IsAttached)
+            if (Debugger.IsAttached && Request.IsLocal)
             {
-                //NOTE:  If we are in debug mode, automatically login a test user so we can use the page:
+                //NOTE:  If we are in debug mode, automatically login a test user on this machine so we can use the page:
                 string userName = "testuser";
                 string password = "password#1";
                 var user        = Membership.GetUser(userName);
