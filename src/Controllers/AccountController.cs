@@ -46,7 +46,7 @@ namespace LightSwitchApplication.Controllers
                 // MATTER FOR REG. ASP.NET AUTH SINCE USERNAMES ARE C&P FROM WHAT COMES IN PAGE.REQUEST.USER.IDENTITY
                 userName = userName.ToLower();
 
-                MembershipUser newUser = Membership.CreateUser(userName, password, email);
+                Membership.CreateUser(userName, password, email);
                 using (var authService = new AuthenticationService())
                 {
                     var user = authService.Login(userName, password, false, null);
@@ -201,7 +201,7 @@ namespace LightSwitchApplication.Controllers
         {
             using (var authService = new AuthenticationService())
             {
-                var user = authService.Logout();
+                authService.Logout();
                 return Redirect("~/Home");
             }
         }
