@@ -15,7 +15,6 @@ using System.Web.Script.Serialization;
 using Microsoft.LightSwitch.Details;
 using Microsoft.LightSwitch.Framework.Server;
 using Microsoft.LightSwitch.Internal;
-using Microsoft.LightSwitch.ServerGenerated;
 
 namespace Microsoft.LightSwitch.ServerGenerated.Implementation
 {
@@ -61,11 +60,8 @@ namespace Microsoft.LightSwitch.ServerGenerated.Implementation
     /// </summary>
     public abstract class DataServiceImplementation<TObjectContext> : IDataServiceImplementation, IEntityStore
     {
-        private readonly IDataService dataService;
-
         protected DataServiceImplementation(IDataService dataService)
         {
-            this.dataService = dataService;
         }
 
         protected virtual object CreateObject(Type type)
